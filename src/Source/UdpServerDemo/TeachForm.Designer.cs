@@ -150,6 +150,7 @@ namespace UdpServerDemo
             this.btnAutoTeach.TabIndex = 0;
             this.btnAutoTeach.Text = "execute automatic teach";
             this.btnAutoTeach.UseVisualStyleBackColor = false;
+            this.btnAutoTeach.Click += new System.EventHandler(this.btnAutoTeach_Click);
             // 
             // TeachForm
             // 
