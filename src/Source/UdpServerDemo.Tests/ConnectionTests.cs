@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using RapidoScan;
 using Xunit;
+using static UdpServerDemo.Tests.FormTests;
 
 namespace UdpServerDemo.Tests
 {
@@ -25,11 +26,6 @@ namespace UdpServerDemo.Tests
             {
                 Properties.Settings.Default.localUdpPort = ((IPEndPoint)freePort.Client.LocalEndPoint).Port;
             }
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace UdpServerDemo.Tests
 {
     public class FormTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
+        internal static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
         }
