@@ -12,7 +12,7 @@ namespace UdpServerDemo
         {
             InitializeComponent();
 
-            txtLocalIpAddress.Text = Properties.Settings.Default.localIpAddress.ToString();
+            txtLocalIpAddress.Text = Properties.Settings.Default.localIpAddress;
             txtRsIpAddress.Text = Properties.Settings.Default.rsIpAddress;
             txtModbusTcpPort.Text = Properties.Settings.Default.rsModbusTcpPort.ToString();
             txtAutosendPort.Text = Properties.Settings.Default.localUdpPort.ToString();
